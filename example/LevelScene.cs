@@ -11,7 +11,6 @@ public class LevelScene {
 		Call (level, "Start");
 		Time.deltaTime = 1;
 		while (level.timerEnabled) {
-			Time.time += 1;
 			Call (level, "Update");
 			Console.WriteLine ($"{level.timeText.text} {level.TimeBar.transform.localScale.x:0.###}");
 		}

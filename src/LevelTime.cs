@@ -50,7 +50,7 @@ public class LevelTime : MonoBehaviour {
 				display = display + (int)hours + ":";
 			}
 			if (minutes > 1) {
-				display = display + (int)minutes + ":";
+				display = display + (int)minutes + (seconds < 10 ? ":0" : ":");
 			}
 			display = display + (int)seconds;
 

@@ -1,4 +1,4 @@
-// One test a job, driven as LevelScene drives LevelTime.
+// One test a job, run as LevelScene runs LevelTime.
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -28,8 +28,9 @@ public class LevelTimeTests {
 		level.timerEnabled = false;
 		LevelScene.Call (level, "Update");
 		level.timerEnabled = true;
+		Time.deltaTime = 24;
 		LevelScene.Call (level, "Update");
-		Assert.Equal ("2:28", level.timeText.text);
+		Assert.Equal ("2:05", level.timeText.text);
 		Assert.Equal ("59", Play (new LevelTime { timeText = new Text () }, 1, 1).timeText.text);
 	}
 
