@@ -42,7 +42,7 @@ public class LevelTime : MonoBehaviour {
 													
 			}
 
-			calculateTimeValeus ();
+			calculateTimeValues ();
 
 			string display = string.Empty;
 
@@ -65,7 +65,7 @@ public class LevelTime : MonoBehaviour {
 	/// These are totals, not remainders; Update shows a part only when its total passes 1. E.g. 150
 	/// s gives minutes 2.5, seconds 30, shown as "2:30".
 	/// </summary>
-	void calculateTimeValeus() {
+	void calculateTimeValues() {
 		minutes = levelTime/60;			//total minutes
 		hours = minutes/60f;			//hours
 		seconds = levelTime%60f;		//seconds
